@@ -50,6 +50,225 @@ namespace BELSAVIO
             internal uint DevInst;
             internal uint Reserved;
         }
+
+        [DllImport("setupapi.dll", EntryPoint = "SetupDiGetClassDevsW", CharSet = CharSet.Unicode, SetLastError = true)]
+        static extern IntPtr SetupDiGetClassDevs(ref Guid ClassGuid, string Enumerator, IntPtr hwndParent, uint Flags);
+
+        [DllImport("setupapi.dll", SetLastError = true)]
+        static extern bool SetupDiEnumDeviceInterfaces(IntPtr DeviceInfoSet, IntPtr DeviceInfoData, ref Guid InterfaceClassGuid, uint MemberIndex, ref SP_DEVICE_INTERFACE_DATA DeviceInterfaceData);
+
+        [DllImport("setupapi.dll", EntryPoint = "SetupDiGetDeviceInterfaceDetailW", CharSet = CharSet.Unicode, SetLastError = true)]
+        static extern bool SetupDiGetDeviceInterfaceDetail(IntPtr DeviceInfoSet, ref SP_DEVICE_INTERFACE_DATA DeviceInterfaceData, ref SP_DEVICE_INTERFACE_DETAIL_DATA DeviceInterfaceDetailData, uint DeviceInterfaceDetailDataSize, out uint RequiredSize, ref SP_DEVINFO_DATA DeviceInfoData);
+
+        [DllImport("setupapi.dll", SetLastError = true)]
+        static extern bool SetupDiDestroyDeviceInfoList(IntPtr DeviceInfoSet);
+
+        [DllImport("kernel32.dll", EntryPoint = "CreateFileW", CharSet = CharSet.Unicode, SetLastError = true)]
+        static extern IntPtr CreateFile(string lpFileName, uint dwDesiredAccess, uint dwShareMode, IntPtr lpSecurityAttributes, uint dwCreationDisposition, uint dwFlagsAndAttributes, IntPtr hTemplateFile);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool WriteFile(IntPtr hFile, byte[] lpBuffer, uint nNumberOfBytesToWrite, out uint lpNumberOfBytesWritten, IntPtr lpOverlapped);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool ReadFile(IntPtr hFile, byte[] lpBuffer, uint nNumberOfBytesToRead, out uint lpNumberOfBytesRead, IntPtr lpOverlapped);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool CloseHandle(IntPtr hObject);
+
+        //klasa interfejsu urzadzen HID, programator jest rozpoznawany po VID i PID w sciezce urzadzenia
+        static Guid hidGuid = new Guid("4d1e55b2-f16f-11cf-88cb-001111000030");
+        const string programatorId = "vid_04d8&pid_003f";
+        const uint DIGCF_PRESENT = 0x02;
+        const uint DIGCF_DEVICEINTERFACE = 0x10;
+
+        /// <summary>
+        /// Walks the present HID interfaces and returns the device path of the first one whose path
+        /// holds the programmer's vendor and product id, or null when none does.
+        /// </summary>
+        private string Find_programmer()
+        {
+            string path = null;
+            IntPtr devInfo = SetupDiGetClassDevs(ref hidGuid, null, IntPtr.Zero, DIGCF_PRESENT | DIGCF_DEVICEINTERFACE);
+            SP_DEVICE_INTERFACE_DATA ifData = new SP_DEVICE_INTERFACE_DATA();
+            ifData.cbSize = (uint)Marshal.SizeOf(ifData);
+
+            for (uint i = 0; path == null && SetupDiEnumDeviceInterfaces(devInfo, IntPtr.Zero, ref hidGuid, i, ref ifData); i++)
+            {
+                SP_DEVICE_INTERFACE_DETAIL_DATA detail = new SP_DEVICE_INTERFACE_DETAIL_DATA();
+                // cbSize is the size of the fixed part as Windows counts it, not of the whole buffer.
+                detail.cbSize = (IntPtr.Size == 8) ? 8u : 6u;
+                SP_DEVINFO_DATA devData = new SP_DEVINFO_DATA();
+                devData.cbSize = (uint)Marshal.SizeOf(devData);
+                uint required;
+
+                if (SetupDiGetDeviceInterfaceDetail(devInfo, ref ifData, ref detail, (uint)Marshal.SizeOf(detail), out required, ref devData))
+                {
+                    string devPath = new string(detail.DevicePath).Replace("\0", "");
+                    if (devPath.ToLower().Contains(programatorId))
+                        path = devPath;
+                }
+            }
+
+            SetupDiDestroyDeviceInfoList(devInfo);
+            return path;
+        }
+
+        /// <summary>
+        /// Sends gBuffer as one output report (report id 0 and the 64 bytes) and reads the
+        /// programmer's answer report, whose byte 1 is 1 when the operation succeeded.
+        /// </summary>
+        private bool Send_to_programmer(string path, byte[] gBuffer)
+        {
+            IntPtr handle = CreateFile(path, 0xC0000000, 0x03, IntPtr.Zero, 3, 0, IntPtr.Zero);
+            if (handle == new IntPtr(-1))
+                return false;
+
+            byte[] report = new byte[65];
+            byte[] answer = new byte[65];
+            uint count;
+            Array.Copy(gBuffer, 0, report, 1, 64);
+
+            bool va = WriteFile(handle, report, 65, out count, IntPtr.Zero)
+                && ReadFile(handle, answer, 65, out count, IntPtr.Zero)
+                && answer[1] == 1;
+
+            CloseHandle(handle);
+            return va;
+        }
+
+        /// <summary>
+        /// One RcButton per grid row, numbered from 1, with the channels ticked in that row.
+        /// </summary>
+        internal static List<RcButton> Get_buttons_from_grid(DataGridView grid)
+        {
+            List<RcButton> buttons = new List<RcButton>();
+            for (int i = 0; i < grid.RowCount; i++)
+            {
+                RcButton button = new RcButton();
+                button.btNumber = i + 1;
+                for (int c = 1; c <= 4; c++)
+                {
+                    if (Convert.ToBoolean(grid.Rows[i].Cells[c].Value))
+                        button.btChannels.Add(c);
+                }
+                buttons.Add(button);
+            }
+            return buttons;
+        }
+
+        /// <summary>
+        /// Bank 1 is always checked, banks 2 and 3 only when active. Missing data goes to the log
+        /// (tablicaSlow 9, then 10-15), a code against the rule to a message box, and a code used
+        /// in two banks to the log; nothing is sent then.
+        /// </summary>
+        private void Program_the_remote()
+        {
+            if (rc_box.SelectedIndex < 0)
+            {
+                log_box.AppendText(tablicaSlow[8]);
+                return;
+            }
+
+            bool[] active = new bool[] { true, bank2_active_box.Checked, bank3_active_box.Checked };
+            TextBox[] codes = new TextBox[] { gCode1_box, gCode2_box, gCode3_box };
+            List<RcButton>[] buttons = new List<RcButton>[] { Get_buttons_from_grid(config1_grid), Get_buttons_from_grid(config2_grid), Get_buttons_from_grid(config3_grid) };
+            string brakuje = "";
+
+            for (int b = 0; b < 3; b++)
+            {
+                if (active[b])
+                {
+                    if (!buttons[b].Exists(x => x.btChannels.Count > 0))
+                        brakuje += tablicaSlow[10 + 2 * b];
+                    if (codes[b].Text == "")
+                        brakuje += tablicaSlow[11 + 2 * b];
+                }
+            }
+
+            if (brakuje != "")
+            {
+                log_box.AppendText(tablicaSlow[9] + brakuje);
+                return;
+            }
+
+            for (int b = 0; b < 3; b++)
+            {
+                if (active[b] && !Sprawdz_kod(codes[b].Text))
+                {
+                    MessageBox.Show(tablicaSlow[5], tablicaSlow[6]);
+                    return;
+                }
+            }
+
+            for (int b = 0; b < 3; b++)
+            {
+                for (int c = b + 1; c < 3; c++)
+                {
+                    if (active[b] && active[c] && codes[b].Text == codes[c].Text)
+                    {
+                        log_box.AppendText(tablicaSlow[53]);
+                        return;
+                    }
+                }
+            }
+
+            string path = Find_programmer();
+            if (path == null)
+            {
+                log_box.AppendText(tablicaSlow[0]);
+                return;
+            }
+
+            Gcode gcode = new Gcode();
+            gcode.gRemote = Convert_string_to_rc_type(rc_box.Text);
+            gcode.gCode1 = gCode1_box.Text;
+            gcode.g1buttons = buttons[0];
+            gcode.gc1Assigments = buttons[0].Count;
+            if (active[1])
+            {
+                gcode.gCode2 = gCode2_box.Text;
+                gcode.g2buttons = buttons[1];
+                gcode.gc2Assigments = buttons[1].Count;
+            }
+            if (active[2])
+            {
+                gcode.gCode3 = gCode3_box.Text;
+                gcode.g3buttons = buttons[2];
+                gcode.gc3Assigments = buttons[2].Count;
+            }
+            gcode.LoadBuffer();
+
+            log_box.AppendText("[" + DateTime.Now.ToLongTimeString() + tablicaSlow[7]);
+            log_box.AppendText(Send_to_programmer(path, gcode.gBuffer) ? tablicaSlow[18] : tablicaSlow[20]);
+        }
+
+        private void program_bt_Click(object sender, EventArgs e)
+        {
+            Program_the_remote();
+        }
+
+        private void clear_bt_Click(object sender, EventArgs e)
+        {
+            if (rc_box.SelectedIndex < 0)
+            {
+                log_box.AppendText(tablicaSlow[8]);
+                return;
+            }
+
+            string path = Find_programmer();
+            if (path == null)
+            {
+                log_box.AppendText(tablicaSlow[0]);
+                return;
+            }
+
+            Gcode gcode = new Gcode();
+            gcode.gRemote = Convert_string_to_rc_type(rc_box.Text);
+            gcode.Set_buffer_for_clearing();
+
+            log_box.AppendText("[" + DateTime.Now.ToLongTimeString() + tablicaSlow[43]);
+            log_box.AppendText(Send_to_programmer(path, gcode.gBuffer) ? tablicaSlow[17] : tablicaSlow[21]);
+        }
     }
 
     [Serializable]
@@ -302,6 +521,23 @@ namespace BELSAVIO
     public class ProfileBase
     {
         public List<Profile> profiles = new List<Profile>();
+    }
+
+    public enum RcType { neo1, neo2, mix, neon, art, easykey, unknow }
+
+    public enum Bank { BANK1, BANK2, BANK3 }
+
+    public enum ProfDbType { NEW, OLD }
+
+    /// <summary>
+    /// Saved to settings.dat in main_directory: the language code and the 20-byte SHA1 hash of the
+    /// start password (all zeros while none was set).
+    /// </summary>
+    [Serializable]
+    public class Settings
+    {
+        public string language = "pl";
+        public byte[] table = new byte[20];
     }
 
     public class ODBIORNIK

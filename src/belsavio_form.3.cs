@@ -146,6 +146,76 @@ namespace BELSAVIO
             this.Set_application_language(this.mySettings.language);
         }
 
+        private void import_profile_bt_Click(object sender, EventArgs e)
+        {
+            this.open_profile_dialog.Filter = this.tablicaSlow[33];
+            if (this.open_profile_dialog.ShowDialog() == DialogResult.OK && !this.Load_profile_database_file(this.open_profile_dialog.FileName))
+            {
+                MessageBox.Show(this.tablicaSlow[35], this.tablicaSlow[2]);
+            }
+        }
+
+        private void exit_bt_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void belsavio_form_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.Save_settings(this.mySettings);
+        }
+
+        /// <summary>
+        /// The grids get as many rows as the remote has buttons, numbered from 1; a grid that
+        /// already has that many keeps its ticks. While bank 1 holds the own profile, boxes 2 and 3
+        /// list the profiles of the chosen model.
+        /// </summary>
+        private void rc_box_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int buttonsCount = Get_buttons_count_for_remote(this.rc_box.SelectedIndex);
+            DataGridView[] grids = new DataGridView[] { this.config1_grid, this.config2_grid, this.config3_grid };
+            for (int g = 0; g < grids.Length; g++)
+            {
+                Set_grid_rows(grids[g], buttonsCount);
+                if (grids[g].Enabled)
+                {
+                    this.Enable_config_grid((Bank)g);
+                }
+                else
+                {
+                    this.Disable_config_grid((Bank)g);
+                }
+            }
+            if (this.profile_box1.SelectedIndex <= 0)
+            {
+                if (this.profileDatabaseType == ProfDbType.OLD)
+                {
+                    this.Filter_profiles_items(this.rc_box.SelectedIndex, this.mojeOdbiorniki, 3);
+                }
+                else
+                {
+                    this.Filter_profiles_items(this.rc_box.SelectedIndex, this.myProfiles, 3);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives the grid rowsCount rows numbered from 1 in column 0. A grid that already has that
+        /// many rows is left as it is, so its ticks stay.
+        /// </summary>
+        internal static void Set_grid_rows(DataGridView grid, int rowsCount)
+        {
+            if (grid.RowCount != rowsCount)
+            {
+                grid.Rows.Clear();
+                grid.Rows.Add(rowsCount);
+                for (int i = 0; i < rowsCount; i++)
+                {
+                    grid.Rows[i].Cells[0].Value = (i + 1).ToString();
+                }
+            }
+        }
+
         private void new_profile_bt_Click(object sender, EventArgs e)
         {
             this.save_profile_dialog.Filter = this.tablicaSlow[33];
@@ -232,7 +302,7 @@ namespace BELSAVIO
             return result;
         }
 
-        private int Get_buttons_count_for_remote(int remote_index)
+        internal static int Get_buttons_count_for_remote(int remote_index)
         {
             int result;
             switch (remote_index)
@@ -508,6 +578,68 @@ namespace BELSAVIO
                 binFormater.Serialize(saveProfilFileStream, savedProfile);
                 saveProfilFileStream.Close();
             }
+        }
+
+        private string Convert_rc_type_to_string(RcType rc)
+        {
+            switch (rc)
+            {
+                case RcType.neo1:
+                    return "Neo1 Galactic";
+                case RcType.neo2:
+                    return "Neo2 Galactic";
+                case RcType.mix:
+                    return "Mix Galactic";
+                case RcType.neon:
+                    return "Neon Galactic";
+                case RcType.art:
+                    return "Art Galactic";
+                case RcType.easykey:
+                    return "Easykey Galactic";
+                default:
+                    return "unknow";
+            }
+        }
+
+        private RcType Convert_string_to_rc_type(string rc)
+        {
+            switch (rc)
+            {
+                case "Neo1 Galactic":
+                    return RcType.neo1;
+                case "Neo2 Galactic":
+                    return RcType.neo2;
+                case "Mix Galactic":
+                    return RcType.mix;
+                case "Neon Galactic":
+                    return RcType.neon;
+                case "Art Galactic":
+                    return RcType.art;
+                case "Easykey Galactic":
+                    return RcType.easykey;
+                default:
+                    return RcType.unknow;
+            }
+        }
+
+        /// <summary>
+        /// The authentication code rule of the help tooltips: four characters of 0-9 and A-F, with
+        /// FFFF excluded.
+        /// </summary>
+        internal static bool Sprawdz_kod(string kod)
+        {
+            if (kod == null || kod.Length != 4 || kod == "FFFF")
+            {
+                return false;
+            }
+            foreach (char c in kod)
+            {
+                if ("0123456789ABCDEF".IndexOf(c) < 0)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         private void Convert_odbiorniki_to_profiles(ref List<ODBIORNIK> odb, ref ProfileBase prof)
@@ -793,7 +925,7 @@ namespace BELSAVIO
                     case 2:
                         this.profile_box3.Items.Clear();
                         this.profile_box3.Items.Add(this.tablicaSlow[19]);
-                        bool flag5 = this.profile_box3.SelectedIndex > 0;
+                        bool flag5 = this.profile_box1.SelectedIndex > 0;
                         if (flag5)
                         {
                             for (int i = 0; i < this.myProfiles.profiles.Count; i++)
@@ -857,7 +989,7 @@ namespace BELSAVIO
                         case 2:
                             this.profile_box3.Items.Clear();
                             this.profile_box3.Items.Add(this.tablicaSlow[19]);
-                            bool flag11 = this.profile_box3.SelectedIndex > 0;
+                            bool flag11 = this.profile_box1.SelectedIndex > 0;
                             if (flag11)
                             {
                                 for (int i = 0; i < this.mojeOdbiorniki.Count; i++)

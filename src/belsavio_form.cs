@@ -11,6 +11,58 @@ namespace BELSAVIO
 {
     public partial class belsavio_form : System.Windows.Forms.Form
     {
+        private string[] tablicaSlow = new string[57];
+        private Settings mySettings = new Settings();
+        private ProfileBase myProfiles = new ProfileBase();
+        private List<ODBIORNIK> mojeOdbiorniki = new List<ODBIORNIK>();
+        private string globalProfileBaseName = "";
+        private ProfDbType profileDatabaseType = ProfDbType.NEW;
+        private Microsoft.Win32.RegistryKey key;
+        private byte[] hasloSHA = new byte[20];
+        private string haslo = "";
+        private bool passwordRequired;
+        private bool passwordModified;
+        private string main_directory;
+
+        //klucz XOR rekordow starej bazy profili (.pro), po jednym bajcie na kazdy ze 106 bajtow rekordu
+        private byte[] kluczA = new byte[106]
+        {
+            0x80, 0xDD, 0x3F, 0x92, 0x51, 0xFA, 0xC8, 0xD6, 0x86, 0xC3, 0xEE, 0x06, 0x57, 0x40, 0x4B, 0x3E,
+            0xC6, 0x9A, 0x02, 0x62, 0xDF, 0x6C, 0x0F, 0x6B, 0xAE, 0xAD, 0x25, 0x8D, 0x9E, 0xF3, 0x98, 0xDF,
+            0xE8, 0xFE, 0xA6, 0x83, 0x77, 0x2E, 0xEA, 0x75, 0xB9, 0x6F, 0xB3, 0xF7, 0xDF, 0xFF, 0x40, 0x99,
+            0x21, 0xE2, 0x47, 0xEF, 0x95, 0x28, 0xDC, 0xD3, 0xB6, 0xE3, 0x14, 0x21, 0xF5, 0xBB, 0xA9, 0x67,
+            0xE0, 0x3B, 0x68, 0xD2, 0xBB, 0xF6, 0x3E, 0x01, 0x84, 0xA0, 0x6E, 0x3A, 0xA5, 0x63, 0x6C, 0xBD,
+            0xAB, 0x8C, 0x45, 0xB0, 0xCD, 0x4E, 0x0E, 0x55, 0xFF, 0x90, 0x27, 0x61, 0x3D, 0x2C, 0xEF, 0x7C,
+            0x9B, 0x6D, 0x59, 0x61, 0xFD, 0xE5, 0xA9, 0x3D, 0xF1, 0x23
+        };
+
+        /// <summary>
+        /// Settings that cannot be read leave Polish and an empty password hash. The banks 2 and 3
+        /// start switched off.
+        /// </summary>
+        public belsavio_form()
+        {
+            InitializeComponent();
+
+            main_directory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BELSAVIO";
+            CheckForDirectories();
+
+            key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BELSAVIO");
+            passwordRequired = (string)key.GetValue("otwarty") == "no";
+
+            Load_settings(ref mySettings);
+            Load_hasloSHA_from_settings(mySettings.table);
+            Set_application_language(mySettings.language);
+
+            profile_box1.SelectedIndex = 0;
+            profile_box2.SelectedIndex = 0;
+            profile_box3.SelectedIndex = 0;
+            Bank2_activation_service();
+            Bank3_activation_service();
+
+            log_box.AppendText(Find_programmer() != null ? tablicaSlow[16] : tablicaSlow[0]);
+        }
+
         /// <summary>
         /// Rebuilds the profile grid and the three bank boxes from a profile base. Each box starts
         /// with tablicaSlow[19], so profile i sits at index i + 1 in profile_box1.
@@ -62,6 +114,56 @@ namespace BELSAVIO
             }
 
             // Mask 3 fills both boxes 2 and 3 with the profiles of the rc_box model.
+            if (!bank1_active)
+                Filter_profiles_items(rc_box.SelectedIndex, baseToLoad, 3);
+
+            Enable_profile_edition();
+        }
+
+        /// <summary>
+        /// Old-format counterpart of the ProfileBase overload: the model column and the box items
+        /// show the modelPilota string as the file stores it.
+        /// </summary>
+        private void Update_profiles_component(List<ODBIORNIK> baseToLoad)
+        {
+            bool bank1_active = false;
+
+            if (profile_box1.SelectedIndex > 0)
+                bank1_active = true;
+
+            profile_box1.Items.Clear();
+            profile_box1.Items.Add(tablicaSlow[19]);
+            profile_box2.Items.Clear();
+            profile_box2.Items.Add(tablicaSlow[19]);
+            profile_box3.Items.Clear();
+            profile_box3.Items.Add(tablicaSlow[19]);
+
+            profile_grid.Rows.Clear();
+
+            for (int i = 0; i < baseToLoad.Count; i++)
+            {
+                profile_grid.Rows.Add();
+
+                if (i % 2 == 0)
+                {
+                    profile_grid.Rows[i].DefaultCellStyle.BackColor = Color.WhiteSmoke;
+                    profile_grid.Rows[i].DefaultCellStyle.SelectionBackColor = Color.Beige;
+                }
+
+                profile_grid.Rows[i].Cells["lp"].Value = (i + 1).ToString();
+                profile_grid.Rows[i].Cells["kod"].Value = baseToLoad[i].kodGrupy;
+                profile_grid.Rows[i].Cells["model"].Value = baseToLoad[i].modelPilota;
+                profile_grid.Rows[i].Cells["nazwa"].Value = baseToLoad[i].opisGrupy;
+
+                profile_box1.Items.Add(baseToLoad[i].opisGrupy + " - " + baseToLoad[i].modelPilota);
+
+                if (bank1_active)
+                {
+                    profile_box2.Items.Add(baseToLoad[i].opisGrupy + " - " + baseToLoad[i].modelPilota);
+                    profile_box3.Items.Add(baseToLoad[i].opisGrupy + " - " + baseToLoad[i].modelPilota);
+                }
+            }
+
             if (!bank1_active)
                 Filter_profiles_items(rc_box.SelectedIndex, baseToLoad, 3);
 
@@ -1096,7 +1198,7 @@ namespace BELSAVIO
                     if (indexToEdit >= 0)
                     {
                         Profile_editor pEdit = new Profile_editor();
-                        pEdit.Set_params(true, "pl", ref myProfiles, indexToEdit);
+                        pEdit.Set_params(true, mySettings.language, ref myProfiles, indexToEdit);
 
                         DialogResult result = pEdit.ShowDialog();
 

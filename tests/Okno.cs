@@ -67,7 +67,10 @@ namespace BELSAVIO.Tests
                 {
                     last = top;
                     seen.Add(Texts(top));
-                    try { answers[next++](top); } catch (Exception ex) { System.Console.Error.WriteLine(ex); }
+                    // answered after the tick returns, so a window the answer opens is answered too
+                    Action<Form> answer = answers[next++];
+                    Form form = top;
+                    form.BeginInvoke((MethodInvoker)(() => answer(form)));
                 }
             };
             timer.Start();

@@ -230,6 +230,8 @@ namespace BELSAVIO
             this.header_config1_grid.RowHeadersVisible = false;
             this.header_config1_grid.ReadOnly = true;
             this.header_config1_grid.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.header_config1_grid.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.White;
+            this.header_config1_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.header_config1_grid.Columns.Add("h1Button", "");
             this.header_config1_grid.Columns.Add("h1Channel1", "");
             this.header_config1_grid.Columns.Add("h1Channel2", "");
@@ -249,6 +251,7 @@ namespace BELSAVIO
             this.config1_grid.AllowUserToAddRows = false;
             this.config1_grid.ColumnHeadersVisible = false;
             this.config1_grid.RowHeadersVisible = false;
+            this.config1_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.config1_grid.Columns.Add("c1Button", "");
             this.config1_grid.Columns[0].ReadOnly = true;
             this.config1_grid.Columns[0].Width = 76;
@@ -331,6 +334,8 @@ namespace BELSAVIO
             this.header_config2_grid.RowHeadersVisible = false;
             this.header_config2_grid.ReadOnly = true;
             this.header_config2_grid.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.header_config2_grid.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.White;
+            this.header_config2_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.header_config2_grid.Columns.Add("h2Button", "");
             this.header_config2_grid.Columns.Add("h2Channel1", "");
             this.header_config2_grid.Columns.Add("h2Channel2", "");
@@ -350,6 +355,7 @@ namespace BELSAVIO
             this.config2_grid.AllowUserToAddRows = false;
             this.config2_grid.ColumnHeadersVisible = false;
             this.config2_grid.RowHeadersVisible = false;
+            this.config2_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.config2_grid.Columns.Add("c2Button", "");
             this.config2_grid.Columns[0].ReadOnly = true;
             this.config2_grid.Columns[0].Width = 76;
@@ -432,6 +438,8 @@ namespace BELSAVIO
             this.header_config3_grid.RowHeadersVisible = false;
             this.header_config3_grid.ReadOnly = true;
             this.header_config3_grid.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.header_config3_grid.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.White;
+            this.header_config3_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.header_config3_grid.Columns.Add("h3Button", "");
             this.header_config3_grid.Columns.Add("h3Channel1", "");
             this.header_config3_grid.Columns.Add("h3Channel2", "");
@@ -451,6 +459,7 @@ namespace BELSAVIO
             this.config3_grid.AllowUserToAddRows = false;
             this.config3_grid.ColumnHeadersVisible = false;
             this.config3_grid.RowHeadersVisible = false;
+            this.config3_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.config3_grid.Columns.Add("c3Button", "");
             this.config3_grid.Columns[0].ReadOnly = true;
             this.config3_grid.Columns[0].Width = 76;
@@ -552,6 +561,8 @@ namespace BELSAVIO
             this.header_profile_grid.ColumnHeadersVisible = false;
             this.header_profile_grid.RowHeadersVisible = false;
             this.header_profile_grid.ReadOnly = true;
+            this.header_profile_grid.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.White;
+            this.header_profile_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.header_profile_grid.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.header_profile_grid.Columns.Add("hLp", "");
             this.header_profile_grid.Columns.Add("hKod", "");
@@ -571,6 +582,7 @@ namespace BELSAVIO
             this.profile_grid.ColumnHeadersVisible = false;
             this.profile_grid.RowHeadersVisible = false;
             this.profile_grid.ReadOnly = true;
+            this.profile_grid.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.profile_grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.profile_grid.Columns.Add("lp", "");
             this.profile_grid.Columns.Add("kod", "");

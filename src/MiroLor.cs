@@ -212,13 +212,6 @@ namespace BELSAVIO
                 }
             }
 
-            string path = Find_programmer();
-            if (path == null)
-            {
-                log_box.AppendText(tablicaSlow[0]);
-                return;
-            }
-
             Gcode gcode = new Gcode();
             gcode.gRemote = Convert_string_to_rc_type(rc_box.Text);
             gcode.gCode1 = gCode1_box.Text;
@@ -238,8 +231,24 @@ namespace BELSAVIO
             }
             gcode.LoadBuffer();
 
-            log_box.AppendText("[" + DateTime.Now.ToLongTimeString() + tablicaSlow[7]);
-            log_box.AppendText(Send_to_programmer(path, gcode.gBuffer) ? tablicaSlow[18] : tablicaSlow[20]);
+            Send_gcode(gcode, 7, 18, 20);
+        }
+
+        /// <summary>
+        /// With no programmer found only tablicaSlow[0] is logged. Otherwise the start of the
+        /// operation is logged with the time, the buffer is sent and the answer is logged.
+        /// </summary>
+        private void Send_gcode(Gcode gcode, int trwa, int udane, int nieudane)
+        {
+            string path = Find_programmer();
+            if (path == null)
+            {
+                log_box.AppendText(tablicaSlow[0]);
+                return;
+            }
+
+            log_box.AppendText("[" + DateTime.Now.ToLongTimeString() + tablicaSlow[trwa]);
+            log_box.AppendText(Send_to_programmer(path, gcode.gBuffer) ? tablicaSlow[udane] : tablicaSlow[nieudane]);
         }
 
         private void program_bt_Click(object sender, EventArgs e)
@@ -255,19 +264,11 @@ namespace BELSAVIO
                 return;
             }
 
-            string path = Find_programmer();
-            if (path == null)
-            {
-                log_box.AppendText(tablicaSlow[0]);
-                return;
-            }
-
             Gcode gcode = new Gcode();
             gcode.gRemote = Convert_string_to_rc_type(rc_box.Text);
             gcode.Set_buffer_for_clearing();
 
-            log_box.AppendText("[" + DateTime.Now.ToLongTimeString() + tablicaSlow[43]);
-            log_box.AppendText(Send_to_programmer(path, gcode.gBuffer) ? tablicaSlow[17] : tablicaSlow[21]);
+            Send_gcode(gcode, 43, 17, 21);
         }
     }
 

@@ -821,7 +821,7 @@ namespace BELSAVIO
                 bool flag2 = bankNo == 0;
                 if (flag2)
                 {
-                    for (int i = 0; i < this.profile_box1.Items.Count; i++)
+                    for (int i = 1; i < this.profile_box1.Items.Count; i++)
                     {
                         string tmpS = this.profile_box1.Items[i].ToString();
                         bool flag3 = tmpS.ToLower().Contains(searchWord.ToLower());
@@ -831,17 +831,18 @@ namespace BELSAVIO
                         }
                     }
                     this.profile_box1.Items.Clear();
+                    this.profile_box1.Items.Add(this.tablicaSlow[19]);
                     this.profile_box1.Items.AddRange(tmpStrList.ToArray());
                     bool flag4 = tmpStrList.Count > 0;
                     if (flag4)
                     {
-                        this.profile_box1.SelectedIndex = 0;
+                        this.profile_box1.SelectedIndex = 1;
                     }
                 }
                 bool flag5 = bankNo == 1;
                 if (flag5)
                 {
-                    for (int i = 0; i < this.profile_box2.Items.Count; i++)
+                    for (int i = 1; i < this.profile_box2.Items.Count; i++)
                     {
                         string tmpS = this.profile_box2.Items[i].ToString();
                         bool flag6 = tmpS.ToLower().Contains(searchWord.ToLower());
@@ -851,17 +852,18 @@ namespace BELSAVIO
                         }
                     }
                     this.profile_box2.Items.Clear();
+                    this.profile_box2.Items.Add(this.tablicaSlow[19]);
                     this.profile_box2.Items.AddRange(tmpStrList.ToArray());
                     bool flag7 = tmpStrList.Count > 0;
                     if (flag7)
                     {
-                        this.profile_box2.SelectedIndex = 0;
+                        this.profile_box2.SelectedIndex = 1;
                     }
                 }
                 bool flag8 = bankNo == 2;
                 if (flag8)
                 {
-                    for (int i = 0; i < this.profile_box3.Items.Count; i++)
+                    for (int i = 1; i < this.profile_box3.Items.Count; i++)
                     {
                         string tmpS = this.profile_box3.Items[i].ToString();
                         bool flag9 = tmpS.ToLower().Contains(searchWord.ToLower());
@@ -871,11 +873,12 @@ namespace BELSAVIO
                         }
                     }
                     this.profile_box3.Items.Clear();
+                    this.profile_box3.Items.Add(this.tablicaSlow[19]);
                     this.profile_box3.Items.AddRange(tmpStrList.ToArray());
                     bool flag10 = tmpStrList.Count > 0;
                     if (flag10)
                     {
-                        this.profile_box3.SelectedIndex = 0;
+                        this.profile_box3.SelectedIndex = 1;
                     }
                 }
             }

@@ -210,13 +210,21 @@ namespace BELSAVIO.Tests
                 Assert.Equal(new[] { "Własny profil", "Brama - Neo1 Galactic", "Garaz-A - Mix Galactic", "Roleta - Neo1 Galactic" }, o.Items("profile_box2"));
                 o.Get<TextBox>("searchProfile_Box3").Text = "gar";
                 o.Click("searchProfile_Button3");
-                Assert.Equal(new[] { "Garaz-A - Mix Galactic" }, o.Items("profile_box3"));
+                Assert.Equal(new[] { "Własny profil", "Garaz-A - Mix Galactic" }, o.Items("profile_box3"));
                 Assert.Equal("0C0D", o.Get<TextBox>("gCode3_box").Text);
 
                 o.Get<TextBox>("searchProfile_Box1").Text = "BRA";
                 o.Click("searchProfile_Button");
-                Assert.Equal(new[] { "Brama - Neo1 Galactic" }, o.Items("profile_box1"));
+                Assert.Equal(new[] { "Własny profil", "Brama - Neo1 Galactic" }, o.Items("profile_box1"));
                 Assert.Equal("1A2B", o.Get<TextBox>("gCode1_box").Text);
+
+                // the own-profile entry stays first, so a language switch relabels only it
+                o.Get<TextBox>("searchProfile_Box2").Text = "xyz";
+                o.Click("searchProfile_Button2");
+                o.Click("eng_bt");
+                Assert.Equal(new[] { "Custom profile" }, o.Items("profile_box2"));
+                Assert.Equal(new[] { "Custom profile", "Brama - Neo1 Galactic" }, o.Items("profile_box1"));
+                o.Click("pl_bt");
 
                 // an empty search brings the whole list back
                 o.Get<TextBox>("searchProfile_Box1").Text = "";

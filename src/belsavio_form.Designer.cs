@@ -622,6 +622,7 @@ namespace BELSAVIO
             this.clean_base_BT.Name = "clean_base_BT";
             this.clean_base_BT.Size = new System.Drawing.Size(60, 30);
             this.clean_base_BT.Text = "x2";
+            this.clean_base_BT.Enabled = false;
             this.profiles_page.Controls.Add(this.clean_base_BT);
             this.clean_base_BT.Click += new System.EventHandler(this.clean_base_BT_Click);
             // belsavio_form

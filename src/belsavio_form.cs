@@ -175,6 +175,7 @@ namespace BELSAVIO
             add_profile_bt.Enabled = true;
             edit_profile_bt.Enabled = true;
             remove_profile_bt.Enabled = true;
+            clean_base_BT.Enabled = true;
         }
 
         /// <summary>

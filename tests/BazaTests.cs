@@ -54,6 +54,8 @@ namespace BELSAVIO.Tests
             string path = Okno.Temp(name);
             using (Okno o = new Okno())
             {
+                // with no base open, cleaning has no file to save to
+                Assert.False(o.Get<Button>("clean_base_BT").Enabled);
                 o.Get<SaveFileDialog>("save_profile_dialog").FileName = path;
                 Okno.Answer(() => o.Click("new_profile_bt"), Okno.Accept);
 
@@ -61,6 +63,7 @@ namespace BELSAVIO.Tests
                 Assert.Equal(path, o.Get<TextBox>("nazwaPlikuBox").Text);
                 Assert.Equal(type, o.Get<ProfDbType>("profileDatabaseType"));
                 Assert.True(o.Get<Button>("add_profile_bt").Enabled);
+                Assert.True(o.Get<Button>("clean_base_BT").Enabled);
                 Assert.Empty(o.Import(path));
                 Assert.Equal(0, o.Get<DataGridView>("profile_grid").RowCount);
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
 
 namespace BELSAVIO
 {
@@ -522,6 +523,24 @@ namespace BELSAVIO
     public class ProfileBase
     {
         public List<Profile> profiles = new List<Profile>();
+    }
+
+    /// <summary>
+    /// A profile base file may name only the types a ProfileBase is made of; any other type stops
+    /// the load before an object of it is made.
+    /// </summary>
+    public class ProfileBaseBinder : SerializationBinder
+    {
+        static readonly Type[] dozwolone = { typeof(ProfileBase), typeof(List<Profile>), typeof(Profile),
+            typeof(RcType), typeof(List<RcButton>), typeof(RcButton), typeof(List<int>) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type typ = Type.GetType(typeName + ", " + assemblyName);
+            if (Array.IndexOf(dozwolone, typ) < 0)
+                throw new SerializationException(typeName);
+            return typ;
+        }
     }
 
     public enum RcType { neo1, neo2, mix, neon, art, easykey, unknow }

@@ -382,6 +382,7 @@ namespace BELSAVIO
         {
             bool result = false;
             BinaryFormatter binFormater = new BinaryFormatter();
+            binFormater.Binder = new ProfileBaseBinder();
             try
             {
                 using (Stream openFileStream = File.OpenRead(fileName))

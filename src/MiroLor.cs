@@ -332,9 +332,9 @@ namespace BELSAVIO
                 // i = 2 and 3 to position + 2. With position 9 that is bytes 10 and 11.
                 this.Get_channel(ref this.gBuffer[position + ((i+1) / 2 + (i + 1) % 2)], this.g1buttons[i]);
             }
-            // Advances past the button bytes, for example by 2 for four buttons, so the next code
-            // starts right after them.
-            position += this.g1buttons.Count /2;
+            // Advances past the button bytes, for example by 2 for four buttons and by 2 for three,
+            // so the next code starts right after them.
+            position += (this.g1buttons.Count + 1) /2;
             
             code = new byte[2];
             if (this.Get_code_byte(this.gCode2, ref code))
@@ -350,7 +350,7 @@ namespace BELSAVIO
             {
                 this.Get_channel(ref this.gBuffer[position + ((i+1) / 2 + (i + 1) % 2)], this.g2buttons[i]);
             }
-            position += this.g2buttons.Count/2;
+            position += (this.g2buttons.Count + 1)/2;
       
             code = new byte[2];
             if (this.Get_code_byte(this.gCode3, ref code))

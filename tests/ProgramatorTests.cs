@@ -76,6 +76,22 @@ namespace BELSAVIO.Tests
         }
 
         [Fact]
+        public void An_odd_button_count_keeps_its_last_channel_byte_before_the_next_code()
+        {
+            Type typ = typeof(belsavio_form).Assembly.GetType("BELSAVIO.Gcode");
+            object gcode = Activator.CreateInstance(typ);
+            typ.GetField("gCode1").SetValue(gcode, "1A2B");
+            typ.GetField("gCode2").SetValue(gcode, "3C4D");
+            typ.GetField("gCode3").SetValue(gcode, "5E6F");
+            typ.GetField("g1buttons").SetValue(gcode, Okno.Baza("x/0000/0/1:4/2:4/3:4").profiles[0].buttons);
+
+            typ.GetMethod("LoadBuffer").Invoke(gcode, null);
+
+            byte[] gBuffer = (byte[])typ.GetField("gBuffer").GetValue(gcode);
+            Assert.Equal(new byte[] { 0x1A, 0x2B, 0x88, 0x08, 0x3C, 0x4D, 0x5E, 0x6F }, gBuffer.Skip(8).Take(8));
+        }
+
+        [Fact]
         public void Clears_the_remote()
         {
             o.Get<ComboBox>("rc_box").SelectedIndex = 1;

@@ -350,13 +350,13 @@ namespace BELSAVIO
                 }
                 else if (dataChunk == ".pro")
                 {
-                    // The list is emptied before loading. A failed load therefore leaves no
-                    // old-format profiles in memory, while globalProfileBaseName and
-                    // profileDatabaseType keep their earlier values.
-                    mojeOdbiorniki.Clear();
+                    // The file is read into a new list, so a failed load keeps the open base's
+                    // profiles, globalProfileBaseName and profileDatabaseType.
+                    List<ODBIORNIK> wczytane = new List<ODBIORNIK>();
 
-                    if (Load_odbiorniki(ref mojeOdbiorniki, openFileName))
+                    if (Load_odbiorniki(ref wczytane, openFileName))
                     {
+                        mojeOdbiorniki = wczytane;
                         Update_profiles_component(mojeOdbiorniki);
                         globalProfileBaseName = openFileName;
                         profileDatabaseType = ProfDbType.OLD;

@@ -91,9 +91,10 @@ namespace BELSAVIO.Tests
         [InlineData("zla.prf", new byte[] { 1, 2, 3 })]
         [InlineData("zla.pro", new byte[] { 16, 32, 48, 64, 41 })]
         [InlineData("zla.txt", new byte[] { 1 })]
-        public void Import_of_an_unreadable_file_is_told_and_keeps_the_open_base(string name, byte[] content)
+        [InlineData("zla.pro", new byte[] { 16, 32, 48, 64, 41 }, "dobra.pro")]
+        public void Import_of_an_unreadable_file_is_told_and_keeps_the_open_base(string name, byte[] content, string goodName = "dobra.prf")
         {
-            string good = Okno.Temp("dobra.prf");
+            string good = Okno.Temp(goodName);
             string bad = Okno.Temp(name);
             File.WriteAllBytes(bad, content);
             using (Okno o = new Okno())
@@ -105,6 +106,11 @@ namespace BELSAVIO.Tests
 
                 Assert.StartsWith(o.Get<string[]>("tablicaSlow")[2], seen.Single());
                 Assert.Equal(good, o.Get<TextBox>("nazwaPlikuBox").Text);
+                Assert.Equal(new[] { "Brama" }, o.Column("profile_grid", "nazwa"));
+
+                // the next save writes the open base's profiles, not an empty base
+                Okno.Answer(() => o.Click("clean_base_BT"), Okno.Press(DialogResult.OK));
+                o.Import(good);
                 Assert.Equal(new[] { "Brama" }, o.Column("profile_grid", "nazwa"));
             }
         }

@@ -80,7 +80,7 @@ namespace BELSAVIO
             }
             else if (lang == "de")
             {
-                napisy = new string[] { "Profilbildung", "das Profil bearbeiten", "Speichern", "Abspeichern", "Senderauswahl",
+                napisy = new string[] { "Profilbildung", "das Profil bearbeiten", "Hinzufügen", "Abspeichern", "Senderauswahl",
                     "Profilbezeichnung", "Bestätigungscode", "Abbrechen",
                     "          Als “Bestätigungscode” wurde verbotene Kombination von FFFF eingeschrieben.\r\n Zulässig sind Ziffern von 0 bis 9 und Buchstaben A-F mit der Ausnahme von Kombination FFFF.",
                     "Eingangsdateifehler", "Man kann den Vorgang nicht vollenden. Das Sendermodell nicht erkannt." };

@@ -464,7 +464,7 @@ namespace BELSAVIO
                 tablicaSlow[33] = "BELSAVIO Profiledatenbank (*.pro)| *.pro| GSOFTv2 Profiledatenbank (*.prf)| *.prf";
                 tablicaSlow[34] = "Dateispeicherung falsch";
                 tablicaSlow[35] = "Datei kann nicht abgelesen werden. Die Daten sind verlosen.";
-                tablicaSlow[36] = "Speichern";
+                tablicaSlow[36] = "Hinzufügen";
                 tablicaSlow[37] = "Profilbildung";
                 tablicaSlow[38] = "Senderauswahl";
                 tablicaSlow[39] = "das Profil bearbeiten";

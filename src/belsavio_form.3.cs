@@ -349,6 +349,7 @@ namespace BELSAVIO
             bool flag = dbFileStream.Length < 5 || (dbFileStream.Length - 5) % 106 != 0;
             if (flag)
             {
+                br.Close();
                 return false;
             }
             for (int i = 0; i < 5; i++)
@@ -358,6 +359,7 @@ namespace BELSAVIO
             bool flag3 = localCheckSum != 200;
             if (flag3)
             {
+                br.Close();
                 return false;
             }
             fileRecords = dbFileStream.Length / 106;
@@ -368,6 +370,7 @@ namespace BELSAVIO
                 bool flag4 = !this.Decode_record(ref tmpBuffer);
                 if (flag4)
                 {
+                    br.Close();
                     return false;
                 }
                 this.Add_odbiornik_to_list(ref loadedOdbiornik, ref tmpBuffer);
@@ -485,9 +488,10 @@ namespace BELSAVIO
 
         private void Save_odbiorniki(ref List<ODBIORNIK> savedOdbiorniki, string fileName)
         {
+            FileStream wodStream = null;
             try
             {
-                FileStream wodStream = File.Create(fileName);
+                wodStream = File.Create(fileName);
                 BinaryWriter bw = new BinaryWriter(wodStream, Encoding.Default);
                 byte[] AsciiModelPilota = new byte[20];
                 byte[] AsciiKodGrupy = new byte[4];
@@ -567,6 +571,8 @@ namespace BELSAVIO
             }
             catch (Exception)
             {
+                if (wodStream != null)
+                    wodStream.Close();
                 DialogResult odp = MessageBox.Show(this.tablicaSlow[34], this.tablicaSlow[29]);
             }
         }

@@ -237,7 +237,7 @@ namespace BELSAVIO
                         if (((bankSel & 2) >> 1) == 1)
                             profile_box3.Items.Add(o.opisGrupy + " - " + o.modelPilota);
                     }
-                    break;  
+                    return;
             }
 
             // After a mapped case, only profiles whose modelPilota equals the chosen model name
@@ -306,7 +306,7 @@ namespace BELSAVIO
                         if (((bankSel & 2) >> 1) == 1)
                             profile_box3.Items.Add(o.profileName + " - " + Convert_rc_type_to_string(o.rcType));
                     }
-                    break;
+                    return;
             }
 
             // After a mapped case, only profiles of the chosen RcType are added.

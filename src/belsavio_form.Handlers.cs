@@ -1,10 +1,8 @@
 namespace BELSAVIO
 {
     using BELSAVIO.Properties;
-    using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
-    using System.Drawing;
     using System.IO;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Security.Cryptography;

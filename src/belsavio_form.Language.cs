@@ -1,12 +1,4 @@
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Media;
-using System.IO;
-using Microsoft.Win32;
-using System.Net.Http;
-using System.Net.NetworkInformation;
-using System.Net.Sockets;
-
 
 namespace BELSAVIO
 {

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
-using System.Security;
 using System.Windows.Forms;
 
 namespace BELSAVIO

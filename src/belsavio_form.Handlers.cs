@@ -221,10 +221,10 @@ namespace BELSAVIO
             if (flag)
             {
                 this.globalProfileBaseName = this.save_profile_dialog.FileName;
-                string s = this.save_profile_dialog.FileName.Substring(this.save_profile_dialog.FileName.LastIndexOf('.'));
+                string extension = this.save_profile_dialog.FileName.Substring(this.save_profile_dialog.FileName.LastIndexOf('.'));
                 this.myProfiles = new ProfileBase();
                 this.mojeOdbiorniki = new List<ODBIORNIK>();
-                bool flag2 = s == ".prf";
+                bool flag2 = extension == ".prf";
                 if (flag2)
                 {
                     this.profileDatabaseType = ProfDbType.NEW;
@@ -738,10 +738,10 @@ namespace BELSAVIO
 
         private bool sprawdz_haslo(string doSprawdzenia)
         {
-            SHA1 x = new SHA1CryptoServiceProvider();
-            byte[] odczytaneHaslo2 = Encoding.GetEncoding(1250).GetBytes(doSprawdzenia);
+            SHA1 sha1 = new SHA1CryptoServiceProvider();
+            byte[] bajtyHasla = Encoding.GetEncoding(1250).GetBytes(doSprawdzenia);
             bool flag = false;
-            byte[] hasloDo_sprawdzenia = x.ComputeHash(odczytaneHaslo2);
+            byte[] hasloDo_sprawdzenia = sha1.ComputeHash(bajtyHasla);
             for (int i = 0; i < 20; i++)
             {
                 bool flag2 = this.hasloSHA[i] != hasloDo_sprawdzenia[i];
@@ -764,13 +764,13 @@ namespace BELSAVIO
 
         private void zapisz_haslo(string noweHaslo)
         {
-            SHA1 x = new SHA1CryptoServiceProvider();
-            byte[] list = Encoding.GetEncoding(1250).GetBytes(noweHaslo);
+            SHA1 sha1 = new SHA1CryptoServiceProvider();
+            byte[] bajtyHasla = Encoding.GetEncoding(1250).GetBytes(noweHaslo);
             char[] UstawionePaszwo = new char[noweHaslo.Length];
-            bool flag = list.Length != 0;
+            bool flag = bajtyHasla.Length != 0;
             if (flag)
             {
-                byte[] hasloKodowane = x.ComputeHash(list);
+                byte[] hasloKodowane = sha1.ComputeHash(bajtyHasla);
                 for (int i = 0; i < 20; i++)
                 {
                     this.hasloSHA[i] = hasloKodowane[i];
@@ -809,10 +809,10 @@ namespace BELSAVIO
         private void searchProfile_Button_Click(object sender, EventArgs e)
         {
             string searchWord = this.searchProfile_Box1.Text;
-            this.Searach_profile(searchWord, 0);
+            this.Search_profile(searchWord, 0);
         }
 
-        private void Searach_profile(string searchWord, int bankNo)
+        private void Search_profile(string searchWord, int bankNo)
         {
             bool flag = searchWord == "";
             if (flag)
@@ -1026,14 +1026,14 @@ namespace BELSAVIO
             if (flag)
             {
                 string searchWord = this.searchProfile_Box1.Text;
-                this.Searach_profile(searchWord, 0);
+                this.Search_profile(searchWord, 0);
             }
         }
 
         private void searchProfile_Button2_Click(object sender, EventArgs e)
         {
             string searchWord = this.searchProfile_Box2.Text;
-            this.Searach_profile(searchWord, 1);
+            this.Search_profile(searchWord, 1);
         }
 
         private void searchProfile_Box2_KeyUp(object sender, KeyEventArgs e)
@@ -1042,14 +1042,14 @@ namespace BELSAVIO
             if (flag)
             {
                 string searchWord = this.searchProfile_Box2.Text;
-                this.Searach_profile(searchWord, 1);
+                this.Search_profile(searchWord, 1);
             }
         }
 
         private void searchProfile_Button3_Click(object sender, EventArgs e)
         {
             string searchWord = this.searchProfile_Box3.Text;
-            this.Searach_profile(searchWord, 2);
+            this.Search_profile(searchWord, 2);
         }
 
         private void searchProfile_Box3_KeyUp(object sender, KeyEventArgs e)
@@ -1058,7 +1058,7 @@ namespace BELSAVIO
             if (flag)
             {
                 string searchWord = this.searchProfile_Box3.Text;
-                this.Searach_profile(searchWord, 2);
+                this.Search_profile(searchWord, 2);
             }
         }
 
@@ -1102,9 +1102,9 @@ namespace BELSAVIO
                 this.Update_profiles_component(cleanBase2);
                 this.Save_odbiorniki(ref cleanBase2, this.globalProfileBaseName);
                 this.mojeOdbiorniki.Clear();
-                foreach (ODBIORNIK needsFilterElement in cleanBase2)
+                foreach (ODBIORNIK odElement in cleanBase2)
                 {
-                    this.mojeOdbiorniki.Add(needsFilterElement);
+                    this.mojeOdbiorniki.Add(odElement);
                 }
             }
         }

@@ -194,34 +194,34 @@ namespace BELSAVIO
                 profile_box3.Items.Add(tablicaSlow[19]);
             }
 
-            string galactici = "";
+            string chosenModel = "";
             // rc_box indexes 0 to 5 map to a model name, so the rc_box items must come in this
             // order. Any other index, including -1 when nothing is selected, falls to default,
             // which lists every profile.
             switch(index)
             {
                 case 0:
-                    galactici = "Neo1 Galactic";
+                    chosenModel = "Neo1 Galactic";
                     break;
 
                 case 1:
-                    galactici = "Neo2 Galactic";
+                    chosenModel = "Neo2 Galactic";
                     break;
 
                 case 2:
-                    galactici = "Mix Galactic";
+                    chosenModel = "Mix Galactic";
                     break;
 
                 case 3:
-                    galactici = "Neon Galactic";
+                    chosenModel = "Neon Galactic";
                     break;
 
                 case 4:
-                    galactici = "Art Galactic";
+                    chosenModel = "Art Galactic";
                     break;
 
                 case 5:
-                    galactici = "Easykey Galactic";
+                    chosenModel = "Easykey Galactic";
                     break;
 
                 default:
@@ -240,7 +240,7 @@ namespace BELSAVIO
             // are added.
             foreach(ODBIORNIK o in myOdb)
             {
-                if (o.modelPilota == galactici)
+                if (o.modelPilota == chosenModel)
                 {
                     if (((bankSel & 1) << 0) == 1)
                         profile_box2.Items.Add(o.opisGrupy + " - " + o.modelPilota);
@@ -265,32 +265,32 @@ namespace BELSAVIO
                 profile_box3.Items.Add(tablicaSlow[19]);
             }
 
-            RcType galactici = RcType.unknow;
+            RcType chosenModel = RcType.unknow;
             // Same index-to-model mapping as the string overload, but expressed as RcType values.
             switch (index)
             {
                 case 0:
-                    galactici = RcType.neo1;
+                    chosenModel = RcType.neo1;
                     break;
 
                 case 1:
-                    galactici = RcType.neo2;
+                    chosenModel = RcType.neo2;
                     break;
 
                 case 2:
-                    galactici = RcType.mix;
+                    chosenModel = RcType.mix;
                     break;
 
                 case 3:
-                    galactici = RcType.neon;
+                    chosenModel = RcType.neon;
                     break;
 
                 case 4:
-                    galactici = RcType.art;
+                    chosenModel = RcType.art;
                     break;
 
                 case 5:
-                    galactici = RcType.easykey;
+                    chosenModel = RcType.easykey;
                     break;
 
                 default:
@@ -308,7 +308,7 @@ namespace BELSAVIO
             // After a mapped case, only profiles of the chosen RcType are added.
             foreach (Profile o in myProfBase.profiles)
             {
-                if (o.rcType == galactici)
+                if (o.rcType == chosenModel)
                 {
                     if (((bankSel & 1) << 0) == 1)
                         profile_box2.Items.Add(o.profileName + " - " + Convert_rc_type_to_string(o.rcType));
@@ -328,9 +328,9 @@ namespace BELSAVIO
             {
                 // The extension is taken from the last '.' and compared case-sensitively. Only an
                 // exact ".prf" or ".pro" loads; anything else returns false.
-                string dataChunk = openFileName.Substring(openFileName.LastIndexOf('.'));
+                string extension = openFileName.Substring(openFileName.LastIndexOf('.'));
 
-                if (dataChunk == ".prf")
+                if (extension == ".prf")
                 {
                     if (Load_profiles(ref myProfiles, openFileName))
                     {
@@ -344,7 +344,7 @@ namespace BELSAVIO
                         bOK = false;
                     }
                 }
-                else if (dataChunk == ".pro")
+                else if (extension == ".pro")
                 {
                     // The file is read into a new list, so a failed load keeps the open base's
                     // profiles, globalProfileBaseName and profileDatabaseType.
@@ -699,7 +699,7 @@ namespace BELSAVIO
         /// character, both parts stay empty. The first profile matching both name and model is
         /// returned, or -1 if none does.
         /// </summary>
-        private int Find_correct_profile(ref List<ODBIORNIK> odbb, string pName)
+        private int Find_correct_profile(ref List<ODBIORNIK> odb, string pName)
         {
             int index = -1;
 
@@ -713,7 +713,7 @@ namespace BELSAVIO
             }
 
             int k = 0;
-            foreach (ODBIORNIK x in odbb)
+            foreach (ODBIORNIK x in odb)
             {
                 if (x.opisGrupy == profilName)
                 {
@@ -734,7 +734,7 @@ namespace BELSAVIO
         /// RcType and compares profiles by type. Two model strings that convert to the same type
         /// will therefore find the same profile.
         /// </summary>
-        private int Find_correct_profile(ref ProfileBase odbb, string pName)
+        private int Find_correct_profile(ref ProfileBase profBase, string pName)
         {
             int index = -1;
 
@@ -750,7 +750,7 @@ namespace BELSAVIO
             }
 
             int k = 0;
-            foreach (Profile x in odbb.profiles)
+            foreach (Profile x in profBase.profiles)
             {
                 if (x.profileName == profilName)
                 {
@@ -1136,13 +1136,13 @@ namespace BELSAVIO
                         indexToDel = Find_correct_profile(ref myProfiles, toDel);
                         if (indexToDel >= 0)
                         {
-                            string b11, b22, b33;
-                            b11 = profile_box1.Text;
-                            b22 = profile_box2.Text;
-                            b33 = profile_box3.Text;
+                            string b1, b2, b3;
+                            b1 = profile_box1.Text;
+                            b2 = profile_box2.Text;
+                            b3 = profile_box3.Text;
                             myProfiles.profiles.RemoveAt(indexToDel);
                             Update_profiles_component(myProfiles);
-                            Return_all_profiles(b11, b22, b33);
+                            Return_all_profiles(b1, b2, b3);
                             Save_profiles(ref myProfiles, globalProfileBaseName);
                         }
                     }
@@ -1176,14 +1176,14 @@ namespace BELSAVIO
 
                         if (result == DialogResult.OK)
                         {
-                            string b11, b22, b33;
+                            string b1, b2, b3;
 
-                            b11 = profile_box1.Text;
-                            b22 = profile_box2.Text;
-                            b33 = profile_box3.Text;
+                            b1 = profile_box1.Text;
+                            b2 = profile_box2.Text;
+                            b3 = profile_box3.Text;
 
                             Update_profiles_component(mojeOdbiorniki);
-                            Return_all_profiles(b11, b22, b33);
+                            Return_all_profiles(b1, b2, b3);
                             Save_odbiorniki(ref mojeOdbiorniki, globalProfileBaseName);
                         }
                     }
@@ -1201,14 +1201,14 @@ namespace BELSAVIO
 
                         if (result == DialogResult.OK)
                         {
-                            string b11, b22, b33;
+                            string b1, b2, b3;
 
-                            b11 = profile_box1.Text;
-                            b22 = profile_box2.Text;
-                            b33 = profile_box3.Text;
+                            b1 = profile_box1.Text;
+                            b2 = profile_box2.Text;
+                            b3 = profile_box3.Text;
 
                             Update_profiles_component(myProfiles);
-                            Return_all_profiles(b11, b22, b33);
+                            Return_all_profiles(b1, b2, b3);
                             Save_profiles(ref myProfiles, globalProfileBaseName);
                         }
                     }
@@ -1313,9 +1313,9 @@ namespace BELSAVIO
             {
                 // The extension includes the dot, to match the ".prf" comparison, which is
                 // case-sensitive.
-                string dataChunk = save_profile_dialog.FileName.Substring(save_profile_dialog.FileName.LastIndexOf('.'));
+                string extension = save_profile_dialog.FileName.Substring(save_profile_dialog.FileName.LastIndexOf('.'));
 
-                if (dataChunk == ".prf")
+                if (extension == ".prf")
                 {
                     if (profileDatabaseType == ProfDbType.OLD)
                     {

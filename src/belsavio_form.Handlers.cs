@@ -43,8 +43,7 @@ namespace BELSAVIO
 
         private void password_window_Closing(object sender, FormClosingEventArgs e)
         {
-            bool flag = this.sprawdz_haslo(((Form)sender).Controls[3].Text);
-            if (!flag)
+            if (!this.sprawdz_haslo(((Form)sender).Controls[3].Text))
             {
                 e.Cancel = true;
                 ((Password)sender).komunikat(this.tablicaSlow[50], this.tablicaSlow[51]);
@@ -68,8 +67,7 @@ namespace BELSAVIO
 
         private void haslo_box_keyup(object sender, KeyEventArgs e)
         {
-            bool flag = e.KeyCode == Keys.Return;
-            if (flag)
+            if (e.KeyCode == Keys.Return)
             {
                 ((Form)((TextBox)sender).Parent).Close();
             }
@@ -80,12 +78,10 @@ namespace BELSAVIO
             Options optionsForm = new Options();
             optionsForm.Set_parameters(this.mySettings.language, this.passwordRequired, ref this.haslo, new Options.Setter(this.Password_setter));
             optionsForm.ShowDialog();
-            bool flag = this.passwordModified;
-            if (flag)
+            if (this.passwordModified)
             {
                 this.passwordModified = false;
-                bool flag2 = this.haslo == "";
-                if (flag2)
+                if (this.haslo == "")
                 {
                     this.passwordRequired = false;
                     try
@@ -106,8 +102,7 @@ namespace BELSAVIO
                     catch (NullReferenceException)
                     {
                     }
-                    bool flag3 = this.passwordRequired;
-                    if (flag3)
+                    if (this.passwordRequired)
                     {
                         MessageBox.Show(this.tablicaSlow[24], this.tablicaSlow[28]);
                     }
@@ -217,15 +212,13 @@ namespace BELSAVIO
         private void new_profile_bt_Click(object sender, EventArgs e)
         {
             this.save_profile_dialog.Filter = this.tablicaSlow[33];
-            bool flag = this.save_profile_dialog.ShowDialog() == DialogResult.OK;
-            if (flag)
+            if (this.save_profile_dialog.ShowDialog() == DialogResult.OK)
             {
                 this.globalProfileBaseName = this.save_profile_dialog.FileName;
                 string extension = this.save_profile_dialog.FileName.Substring(this.save_profile_dialog.FileName.LastIndexOf('.'));
                 this.myProfiles = new ProfileBase();
                 this.mojeOdbiorniki = new List<ODBIORNIK>();
-                bool flag2 = extension == ".prf";
-                if (flag2)
+                if (extension == ".prf")
                 {
                     this.profileDatabaseType = ProfDbType.NEW;
                     this.Save_profiles(ref this.myProfiles, this.save_profile_dialog.FileName);
@@ -254,8 +247,7 @@ namespace BELSAVIO
         {
             bool result = true;
             DirectoryInfo dir = new DirectoryInfo(this.main_directory);
-            bool flag = !dir.Exists;
-            if (flag)
+            if (!dir.Exists)
             {
                 try
                 {
@@ -344,8 +336,7 @@ namespace BELSAVIO
             {
                 return false;
             }
-            bool flag = dbFileStream.Length < 5 || (dbFileStream.Length - 5) % 106 != 0;
-            if (flag)
+            if (dbFileStream.Length < 5 || (dbFileStream.Length - 5) % 106 != 0)
             {
                 br.Close();
                 return false;
@@ -354,8 +345,7 @@ namespace BELSAVIO
             {
                 localCheckSum += br.ReadByte();
             }
-            bool flag3 = localCheckSum != 200;
-            if (flag3)
+            if (localCheckSum != 200)
             {
                 br.Close();
                 return false;
@@ -365,8 +355,7 @@ namespace BELSAVIO
             while (recordCounter < fileRecords)
             {
                 tmpBuffer = br.ReadBytes(106);
-                bool flag4 = !this.Decode_record(ref tmpBuffer);
-                if (flag4)
+                if (!this.Decode_record(ref tmpBuffer))
                 {
                     br.Close();
                     return false;
@@ -405,25 +394,14 @@ namespace BELSAVIO
             byte checkSum = 0;
             for (int i = 0; i < 106; i++)
             {
-                byte[] array = dataBuffer;
-                int num = i;
-                array[num] ^= this.kluczA[i];
+                dataBuffer[i] ^= this.kluczA[i];
             }
             checkSum = dataBuffer[0];
             for (int j = 1; j < 105; j++)
             {
                 checkSum ^= dataBuffer[j];
             }
-            bool result;
-            if (checkSum != dataBuffer[105])
-            {
-                result = false;
-            }
-            else
-            {
-                result = true;
-            }
-            return result;
+            return checkSum == dataBuffer[105];
         }
 
         private void Add_odbiornik_to_list(ref List<ODBIORNIK> odbiornikList, ref byte[] dataBuffer)
@@ -458,8 +436,7 @@ namespace BELSAVIO
             int stop = start + count;
             for (int i = start; i < stop; i++)
             {
-                bool flag = buffer[i] == 0;
-                if (flag)
+                if (buffer[i] == 0)
                 {
                     break;
                 }
@@ -474,8 +451,7 @@ namespace BELSAVIO
             int stop = start + count;
             for (int i = start; i < stop; i++)
             {
-                bool flag = buffer[i] == 0;
-                if (flag)
+                if (buffer[i] == 0)
                 {
                     break;
                 }
@@ -524,8 +500,7 @@ namespace BELSAVIO
                         BinaryOut[i] = AsciiKodGrupy[i - 20];
                     }
                     int stopOpisChar = AsciiOpisGrupy.Length + 24;
-                    bool flag = stopOpisChar > 88;
-                    if (flag)
+                    if (stopOpisChar > 88)
                     {
                         stopOpisChar = 88;
                     }
@@ -550,9 +525,7 @@ namespace BELSAVIO
                     BinaryOut[105] = checkSum;
                     for (int c = 0; c < 106; c++)
                     {
-                        byte[] array = BinaryOut;
-                        int num = c;
-                        array[num] ^= this.kluczA[c];
+                        BinaryOut[c] ^= this.kluczA[c];
                     }
                     bw.Write(BinaryOut);
                     for (int i = 0; i < 20; i++)
@@ -571,7 +544,7 @@ namespace BELSAVIO
             {
                 if (wodStream != null)
                     wodStream.Close();
-                DialogResult odp = MessageBox.Show(this.tablicaSlow[34], this.tablicaSlow[29]);
+                MessageBox.Show(this.tablicaSlow[34], this.tablicaSlow[29]);
             }
         }
 
@@ -660,28 +633,23 @@ namespace BELSAVIO
                 RcButton tmpButton = new RcButton();
                 for (int i = 0; i < 16; i++)
                 {
-                    bool flag = odbiornikElement.konfiguracja[i] != 0;
-                    if (flag)
+                    if (odbiornikElement.konfiguracja[i] != 0)
                     {
                         tmpButton = new RcButton();
                         tmpButton.btNumber = i + 1;
-                        bool flag2 = (odbiornikElement.konfiguracja[i] & 1) != 0;
-                        if (flag2)
+                        if ((odbiornikElement.konfiguracja[i] & 1) != 0)
                         {
                             tmpButton.btChannels.Add(4);
                         }
-                        bool flag3 = (odbiornikElement.konfiguracja[i] & 2) != 0;
-                        if (flag3)
+                        if ((odbiornikElement.konfiguracja[i] & 2) != 0)
                         {
                             tmpButton.btChannels.Add(3);
                         }
-                        bool flag4 = (odbiornikElement.konfiguracja[i] & 4) != 0;
-                        if (flag4)
+                        if ((odbiornikElement.konfiguracja[i] & 4) != 0)
                         {
                             tmpButton.btChannels.Add(2);
                         }
-                        bool flag5 = (odbiornikElement.konfiguracja[i] & 8) != 0;
-                        if (flag5)
+                        if ((odbiornikElement.konfiguracja[i] & 8) != 0)
                         {
                             tmpButton.btChannels.Add(1);
                         }
@@ -703,33 +671,21 @@ namespace BELSAVIO
                 tmpODB.modelPilota = this.Convert_rc_type_to_string(profileElement.rcType);
                 foreach (RcButton button in profileElement.buttons)
                 {
-                    bool flag = button.btChannels.Contains(1);
-                    if (flag)
+                    if (button.btChannels.Contains(1))
                     {
-                        byte[] array = tmpODB.konfiguracja;
-                        int num = button.btNumber - 1;
-                        array[num] |= 8;
+                        tmpODB.konfiguracja[button.btNumber - 1] |= 8;
                     }
-                    bool flag2 = button.btChannels.Contains(2);
-                    if (flag2)
+                    if (button.btChannels.Contains(2))
                     {
-                        byte[] array2 = tmpODB.konfiguracja;
-                        int num2 = button.btNumber - 1;
-                        array2[num2] |= 4;
+                        tmpODB.konfiguracja[button.btNumber - 1] |= 4;
                     }
-                    bool flag3 = button.btChannels.Contains(3);
-                    if (flag3)
+                    if (button.btChannels.Contains(3))
                     {
-                        byte[] array3 = tmpODB.konfiguracja;
-                        int num3 = button.btNumber - 1;
-                        array3[num3] |= 2;
+                        tmpODB.konfiguracja[button.btNumber - 1] |= 2;
                     }
-                    bool flag4 = button.btChannels.Contains(4);
-                    if (flag4)
+                    if (button.btChannels.Contains(4))
                     {
-                        byte[] array4 = tmpODB.konfiguracja;
-                        int num4 = button.btNumber - 1;
-                        array4[num4] |= 1;
+                        tmpODB.konfiguracja[button.btNumber - 1] |= 1;
                     }
                 }
                 odb.Add(tmpODB);
@@ -744,31 +700,19 @@ namespace BELSAVIO
             byte[] hasloDo_sprawdzenia = sha1.ComputeHash(bajtyHasla);
             for (int i = 0; i < 20; i++)
             {
-                bool flag2 = this.hasloSHA[i] != hasloDo_sprawdzenia[i];
-                if (flag2)
+                if (this.hasloSHA[i] != hasloDo_sprawdzenia[i])
                 {
                     flag = true;
                 }
             }
-            bool result;
-            if (!flag)
-            {
-                result = true;
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
+            return !flag;
         }
 
         private void zapisz_haslo(string noweHaslo)
         {
             SHA1 sha1 = new SHA1CryptoServiceProvider();
             byte[] bajtyHasla = Encoding.GetEncoding(1250).GetBytes(noweHaslo);
-            char[] UstawionePaszwo = new char[noweHaslo.Length];
-            bool flag = bajtyHasla.Length != 0;
-            if (flag)
+            if (bajtyHasla.Length != 0)
             {
                 byte[] hasloKodowane = sha1.ComputeHash(bajtyHasla);
                 for (int i = 0; i < 20; i++)
@@ -785,8 +729,7 @@ namespace BELSAVIO
 
         private void belsavio_form_KeyUp(object sender, KeyEventArgs e)
         {
-            bool flag = e.KeyCode == Keys.Space;
-            if (flag)
+            if (e.KeyCode == Keys.Space)
             {
                 this.Focus();
                 this.Program_the_remote();
@@ -795,8 +738,7 @@ namespace BELSAVIO
 
         private void main_tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool flag = this.main_tabControl.SelectedIndex == 0;
-            if (flag)
+            if (this.main_tabControl.SelectedIndex == 0)
             {
                 this.logobox.Image = Resources.logo2;
             }
@@ -814,8 +756,7 @@ namespace BELSAVIO
 
         private void Search_profile(string searchWord, int bankNo)
         {
-            bool flag = searchWord == "";
-            if (flag)
+            if (searchWord == "")
             {
                 this.Load_profiles_from_base_file(bankNo);
             }
@@ -823,14 +764,12 @@ namespace BELSAVIO
             {
                 this.Load_profiles_from_base_file(bankNo);
                 List<string> tmpStrList = new List<string>();
-                bool flag2 = bankNo == 0;
-                if (flag2)
+                if (bankNo == 0)
                 {
                     for (int i = 1; i < this.profile_box1.Items.Count; i++)
                     {
                         string tmpS = this.profile_box1.Items[i].ToString();
-                        bool flag3 = tmpS.ToLower().Contains(searchWord.ToLower());
-                        if (flag3)
+                        if (tmpS.ToLower().Contains(searchWord.ToLower()))
                         {
                             tmpStrList.Add(tmpS);
                         }
@@ -838,20 +777,17 @@ namespace BELSAVIO
                     this.profile_box1.Items.Clear();
                     this.profile_box1.Items.Add(this.tablicaSlow[19]);
                     this.profile_box1.Items.AddRange(tmpStrList.ToArray());
-                    bool flag4 = tmpStrList.Count > 0;
-                    if (flag4)
+                    if (tmpStrList.Count > 0)
                     {
                         this.profile_box1.SelectedIndex = 1;
                     }
                 }
-                bool flag5 = bankNo == 1;
-                if (flag5)
+                if (bankNo == 1)
                 {
                     for (int i = 1; i < this.profile_box2.Items.Count; i++)
                     {
                         string tmpS = this.profile_box2.Items[i].ToString();
-                        bool flag6 = tmpS.ToLower().Contains(searchWord.ToLower());
-                        if (flag6)
+                        if (tmpS.ToLower().Contains(searchWord.ToLower()))
                         {
                             tmpStrList.Add(tmpS);
                         }
@@ -859,20 +795,17 @@ namespace BELSAVIO
                     this.profile_box2.Items.Clear();
                     this.profile_box2.Items.Add(this.tablicaSlow[19]);
                     this.profile_box2.Items.AddRange(tmpStrList.ToArray());
-                    bool flag7 = tmpStrList.Count > 0;
-                    if (flag7)
+                    if (tmpStrList.Count > 0)
                     {
                         this.profile_box2.SelectedIndex = 1;
                     }
                 }
-                bool flag8 = bankNo == 2;
-                if (flag8)
+                if (bankNo == 2)
                 {
                     for (int i = 1; i < this.profile_box3.Items.Count; i++)
                     {
                         string tmpS = this.profile_box3.Items[i].ToString();
-                        bool flag9 = tmpS.ToLower().Contains(searchWord.ToLower());
-                        if (flag9)
+                        if (tmpS.ToLower().Contains(searchWord.ToLower()))
                         {
                             tmpStrList.Add(tmpS);
                         }
@@ -880,8 +813,7 @@ namespace BELSAVIO
                     this.profile_box3.Items.Clear();
                     this.profile_box3.Items.Add(this.tablicaSlow[19]);
                     this.profile_box3.Items.AddRange(tmpStrList.ToArray());
-                    bool flag10 = tmpStrList.Count > 0;
-                    if (flag10)
+                    if (tmpStrList.Count > 0)
                     {
                         this.profile_box3.SelectedIndex = 1;
                     }
@@ -891,8 +823,7 @@ namespace BELSAVIO
 
         private void Load_profiles_from_base_file(int bankNo)
         {
-            bool flag = this.profileDatabaseType == ProfDbType.NEW;
-            if (flag)
+            if (this.profileDatabaseType == ProfDbType.NEW)
             {
                 switch (bankNo)
                 {
@@ -903,8 +834,7 @@ namespace BELSAVIO
                         {
                             this.profile_box1.Items.Add(this.myProfiles.profiles[j].profileName + " - " + this.Convert_rc_type_to_string(this.myProfiles.profiles[j].rcType));
                         }
-                        bool flag2 = this.profile_box1.Items.Count > 0;
-                        if (flag2)
+                        if (this.profile_box1.Items.Count > 0)
                         {
                             this.profile_box1.SelectedIndex = 0;
                         }
@@ -912,8 +842,7 @@ namespace BELSAVIO
                     case 1:
                         this.profile_box2.Items.Clear();
                         this.profile_box2.Items.Add(this.tablicaSlow[19]);
-                        bool flag3 = this.profile_box1.SelectedIndex > 0;
-                        if (flag3)
+                        if (this.profile_box1.SelectedIndex > 0)
                         {
                             for (int i = 0; i < this.myProfiles.profiles.Count; i++)
                             {
@@ -924,8 +853,7 @@ namespace BELSAVIO
                         {
                             this.Filter_profiles_items(this.rc_box.SelectedIndex, this.myProfiles, 1);
                         }
-                        bool flag4 = this.profile_box2.Items.Count > 0;
-                        if (flag4)
+                        if (this.profile_box2.Items.Count > 0)
                         {
                             this.profile_box2.SelectedIndex = 0;
                         }
@@ -933,8 +861,7 @@ namespace BELSAVIO
                     case 2:
                         this.profile_box3.Items.Clear();
                         this.profile_box3.Items.Add(this.tablicaSlow[19]);
-                        bool flag5 = this.profile_box1.SelectedIndex > 0;
-                        if (flag5)
+                        if (this.profile_box1.SelectedIndex > 0)
                         {
                             for (int i = 0; i < this.myProfiles.profiles.Count; i++)
                             {
@@ -945,8 +872,7 @@ namespace BELSAVIO
                         {
                             this.Filter_profiles_items(this.rc_box.SelectedIndex, this.myProfiles, 2);
                         }
-                        bool flag6 = this.profile_box3.Items.Count > 0;
-                        if (flag6)
+                        if (this.profile_box3.Items.Count > 0)
                         {
                             this.profile_box3.SelectedIndex = 0;
                         }
@@ -955,8 +881,7 @@ namespace BELSAVIO
             }
             else
             {
-                bool flag7 = this.profileDatabaseType == ProfDbType.OLD;
-                if (flag7)
+                if (this.profileDatabaseType == ProfDbType.OLD)
                 {
                     switch (bankNo)
                     {
@@ -967,8 +892,7 @@ namespace BELSAVIO
                             {
                                 this.profile_box1.Items.Add(this.mojeOdbiorniki[j].opisGrupy + " - " + this.mojeOdbiorniki[j].modelPilota);
                             }
-                            bool flag8 = this.profile_box1.Items.Count > 0;
-                            if (flag8)
+                            if (this.profile_box1.Items.Count > 0)
                             {
                                 this.profile_box1.SelectedIndex = 0;
                             }
@@ -976,8 +900,7 @@ namespace BELSAVIO
                         case 1:
                             this.profile_box2.Items.Clear();
                             this.profile_box2.Items.Add(this.tablicaSlow[19]);
-                            bool flag9 = this.profile_box1.SelectedIndex > 0;
-                            if (flag9)
+                            if (this.profile_box1.SelectedIndex > 0)
                             {
                                 for (int i = 0; i < this.mojeOdbiorniki.Count; i++)
                                 {
@@ -988,8 +911,7 @@ namespace BELSAVIO
                             {
                                 this.Filter_profiles_items(this.rc_box.SelectedIndex, this.mojeOdbiorniki, 1);
                             }
-                            bool flag10 = this.profile_box2.Items.Count > 0;
-                            if (flag10)
+                            if (this.profile_box2.Items.Count > 0)
                             {
                                 this.profile_box2.SelectedIndex = 0;
                             }
@@ -997,8 +919,7 @@ namespace BELSAVIO
                         case 2:
                             this.profile_box3.Items.Clear();
                             this.profile_box3.Items.Add(this.tablicaSlow[19]);
-                            bool flag11 = this.profile_box1.SelectedIndex > 0;
-                            if (flag11)
+                            if (this.profile_box1.SelectedIndex > 0)
                             {
                                 for (int i = 0; i < this.mojeOdbiorniki.Count; i++)
                                 {
@@ -1009,8 +930,7 @@ namespace BELSAVIO
                             {
                                 this.Filter_profiles_items(this.rc_box.SelectedIndex, this.mojeOdbiorniki, 2);
                             }
-                            bool flag12 = this.profile_box3.Items.Count > 0;
-                            if (flag12)
+                            if (this.profile_box3.Items.Count > 0)
                             {
                                 this.profile_box3.SelectedIndex = 0;
                             }
@@ -1022,8 +942,7 @@ namespace BELSAVIO
 
         private void searchProfile_Box_KeyUp(object sender, KeyEventArgs e)
         {
-            bool flag = e.KeyCode == Keys.Return;
-            if (flag)
+            if (e.KeyCode == Keys.Return)
             {
                 string searchWord = this.searchProfile_Box1.Text;
                 this.Search_profile(searchWord, 0);
@@ -1038,8 +957,7 @@ namespace BELSAVIO
 
         private void searchProfile_Box2_KeyUp(object sender, KeyEventArgs e)
         {
-            bool flag = e.KeyCode == Keys.Return;
-            if (flag)
+            if (e.KeyCode == Keys.Return)
             {
                 string searchWord = this.searchProfile_Box2.Text;
                 this.Search_profile(searchWord, 1);
@@ -1054,8 +972,7 @@ namespace BELSAVIO
 
         private void searchProfile_Box3_KeyUp(object sender, KeyEventArgs e)
         {
-            bool flag = e.KeyCode == Keys.Return;
-            if (flag)
+            if (e.KeyCode == Keys.Return)
             {
                 string searchWord = this.searchProfile_Box3.Text;
                 this.Search_profile(searchWord, 2);
@@ -1064,16 +981,14 @@ namespace BELSAVIO
 
         private void clean_base_BT_Click(object sender, EventArgs e)
         {
-            bool flag = this.profileDatabaseType == ProfDbType.NEW;
-            if (flag)
+            if (this.profileDatabaseType == ProfDbType.NEW)
             {
                 ProfileBase cleanBase = new ProfileBase();
                 Dictionary<string, Profile> cleanDictionary = new Dictionary<string, Profile>();
                 foreach (Profile profileElement in this.myProfiles.profiles)
                 {
                     string kluczStr = profileElement.profileName + " - " + this.Convert_rc_type_to_string(profileElement.rcType);
-                    bool flag2 = !cleanDictionary.ContainsKey(kluczStr);
-                    if (flag2)
+                    if (!cleanDictionary.ContainsKey(kluczStr))
                     {
                         cleanDictionary.Add(kluczStr, profileElement);
                         cleanBase.profiles.Add(profileElement);
@@ -1091,8 +1006,7 @@ namespace BELSAVIO
                 foreach (ODBIORNIK odElement in this.mojeOdbiorniki)
                 {
                     string kluczStr2 = odElement.opisGrupy + " - " + odElement.modelPilota;
-                    bool flag3 = !cleanDictionary2.ContainsKey(kluczStr2);
-                    if (flag3)
+                    if (!cleanDictionary2.ContainsKey(kluczStr2))
                     {
                         cleanDictionary2.Add(kluczStr2, odElement);
                         cleanBase2.Add(odElement);
@@ -1111,8 +1025,7 @@ namespace BELSAVIO
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -292,8 +292,6 @@ namespace BELSAVIO
         /// </summary>
         public bool LoadBuffer()
         {
-            bool va = true;
-
             int position = 7; // since there are the other parameters of buffer array to assign
             byte[] code = new byte[2]; // code array consists of part of G code 
 
@@ -366,7 +364,7 @@ namespace BELSAVIO
                 this.Get_channel(ref this.gBuffer[position + ((i +1) / 2 + (i + 1) % 2)], this.g3buttons[i]);
             }
             
-            return va;
+            return true;
         }
         /// <summary>
         /// The function assigns to the gBuffer all parameters to reset assingment 
@@ -447,8 +445,6 @@ namespace BELSAVIO
         /// <param name="miniBuffer"> output array </param>
         public bool Get_code_byte(string code, ref byte[] miniBuffer)
         {
-            bool va = true;
-
             try
             {
                 // The first two hex digits give the first byte and the rest give the second, so
@@ -464,7 +460,7 @@ namespace BELSAVIO
                 miniBuffer[1] = 0xFF;
             }
 
-            return va;
+            return true;
         }
         /// <summary>
         /// The function assigns to byte 1 bit value based on button number 
@@ -567,7 +563,7 @@ namespace BELSAVIO
         public string modelPilota;
         public int indeks;
 
-        public ODBIORNIK() : base()
+        public ODBIORNIK()
         {
             // The receiver configuration is a fixed 16 bytes, and the strings start empty so they
             // are never null.

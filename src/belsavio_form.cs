@@ -182,7 +182,7 @@ namespace BELSAVIO
             // bankSel is a bit mask: bit 0 means profile_box2 and bit 1 means profile_box3. So 3
             // rebuilds both boxes and 2 rebuilds only box 3. A rebuilt box loses its selection and
             // gets tablicaSlow[19] back at index 0.
-            if (((bankSel & 1) << 0) == 1)
+            if ((bankSel & 1) == 1)
             {
                 profile_box2.Items.Clear();
                 profile_box2.Items.Add(tablicaSlow[19]);
@@ -227,7 +227,7 @@ namespace BELSAVIO
                 default:
                     foreach(ODBIORNIK o in myOdb)
                     {
-                        if (((bankSel & 1) << 0) == 1)
+                        if ((bankSel & 1) == 1)
                             profile_box2.Items.Add(o.opisGrupy + " - " + o.modelPilota);
 
                         if (((bankSel & 2) >> 1) == 1)
@@ -242,7 +242,7 @@ namespace BELSAVIO
             {
                 if (o.modelPilota == chosenModel)
                 {
-                    if (((bankSel & 1) << 0) == 1)
+                    if ((bankSel & 1) == 1)
                         profile_box2.Items.Add(o.opisGrupy + " - " + o.modelPilota);
 
                     if (((bankSel & 2) >> 1) == 1)
@@ -253,7 +253,7 @@ namespace BELSAVIO
 
         private void Filter_profiles_items(int index, ProfileBase myProfBase, int bankSel)
         {
-            if (((bankSel & 1) << 0) == 1)
+            if ((bankSel & 1) == 1)
             {
                 profile_box2.Items.Clear();
                 profile_box2.Items.Add(tablicaSlow[19]);
@@ -296,7 +296,7 @@ namespace BELSAVIO
                 default:
                     foreach (Profile o in myProfBase.profiles)
                     {
-                        if (((bankSel & 1) << 0) == 1)
+                        if ((bankSel & 1) == 1)
                             profile_box2.Items.Add(o.profileName + " - " + Convert_rc_type_to_string(o.rcType));
 
                         if (((bankSel & 2) >> 1) == 1)
@@ -310,7 +310,7 @@ namespace BELSAVIO
             {
                 if (o.rcType == chosenModel)
                 {
-                    if (((bankSel & 1) << 0) == 1)
+                    if ((bankSel & 1) == 1)
                         profile_box2.Items.Add(o.profileName + " - " + Convert_rc_type_to_string(o.rcType));
 
                     if (((bankSel & 2) >> 1) == 1)
